@@ -12,11 +12,11 @@ namespace _3DPPT_IMAGE_PLUGIN
         {
             // The prefab bundle sits under the streaming assets folder; the second path is the
             // parent plugin folder passed alongside it.
-            string path = Path.Combine(Application.streamingAssetsPath, @"ThirdPlugins/ImageComp/imageprefab.ab");
-            string path1= Path.Combine(Application.streamingAssetsPath, @"ThirdPlugins");
+            string bundlePath = Path.Combine(Application.streamingAssetsPath, @"ThirdPlugins/ImageComp/imageprefab.ab");
+            string pluginPath = Path.Combine(Application.streamingAssetsPath, @"ThirdPlugins");
             // OnDemand is false, so this runs at startup and the bundle is ready before any
             // factory builds an element.
-            Singleton<ImageCompInitialize>.Instance.Initialize(path, path1); 
+            Singleton<ImageCompInitialize>.Instance.Initialize(bundlePath, pluginPath);
         }
     }
 }
