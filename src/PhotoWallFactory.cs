@@ -22,33 +22,33 @@ namespace _3DPPT_IMAGE_PLUGIN
             {
                 throw new ArgumentNullException("parent");
             }
-            ItemDataPhotoWall itemImageData = DataConvertUtility.ConvertJsonStringToInstance<ItemDataPhotoWall>(buildParam);
+            ItemDataPhotoWall photoWallData = DataConvertUtility.ConvertJsonStringToInstance<ItemDataPhotoWall>(buildParam);
             // Only when resource IDs exist is ImgPathList rebuilt; otherwise any paths from the
             // JSON are kept as given.
-            if (itemImageData.ResFiles != null && itemImageData.ResFiles.Count > 0)
+            if (photoWallData.ResFiles != null && photoWallData.ResFiles.Count > 0)
             {
-                if (itemImageData.ImgPathList == null)
+                if (photoWallData.ImgPathList == null)
                 {
-                    itemImageData.ImgPathList = new System.Collections.Generic.List<string>();
+                    photoWallData.ImgPathList = new System.Collections.Generic.List<string>();
                 }
                 else
                 {
                     // Clearing first keeps paths from the JSON from mixing with resolved ones, so
                     // ImgPathList matches ResFiles one to one and in order, e.g. three IDs give
                     // three paths.
-                    itemImageData.ImgPathList.Clear();
+                    photoWallData.ImgPathList.Clear();
                 }
-                for (int i = 0; i < itemImageData.ResFiles.Count; i++)
+                for (int i = 0; i < photoWallData.ResFiles.Count; i++)
                 {
-                    string filePath = ResFactory.Instance.GetFilePathByResourceId(itemImageData.ResFiles[i], "", "", "");
-                    itemImageData.ImgPathList.Add(filePath);
+                    string filePath = ResFactory.Instance.GetFilePathByResourceId(photoWallData.ResFiles[i], "", "", "");
+                    photoWallData.ImgPathList.Add(filePath);
                 }
             }
             PhotoWallComp bi = new PhotoWallComp();
             // The same data object is set on both Data and itemDataPhotoWall, so edits through
             // either are seen by the other.
-            bi.Data = itemImageData;
-            bi.itemDataPhotoWall = itemImageData;
+            bi.Data = photoWallData;
+            bi.itemDataPhotoWall = photoWallData;
             bi.Create(parent);
             return bi;
         }
